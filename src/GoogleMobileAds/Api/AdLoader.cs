@@ -1,0 +1,18 @@
+namespace GoogleMobileAds.Api
+{
+    public enum Gender
+    {
+        /// <summary>
+        /// Unknown is 0, the default value of an unset Gender.
+        /// </summary>
+        Unknown = 0,
+        Male = 1,
+        Female = 2
+    }
+
+    public enum NativeAdType
+    {
+        // Template ads
+        CustomTemplate = 0
+    }
+}

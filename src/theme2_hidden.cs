@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// A placeholder with no behaviour.
+/// </summary>
+public class theme2_hidden : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
