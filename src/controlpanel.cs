@@ -12,16 +12,16 @@ public class controlpanel : MonoBehaviour {
 	public AudioClip au_fail;
 	public int temp;
 	public int temp2;
-	AdmobVNTIS_Interstitial interstitialAd;
-	AdmobVNTIS bannerAd;
+	AdmobMIRETRA_Interstitial interstitialAd;
+	AdmobMIRETRA bannerAd;
 	void Awake() {
 		sessionCount++;
 	}
 	// Use this for initialization
 	void Start () {
-		bannerAd = (AdmobVNTIS)GameObject.Find ("AdmobVNTIS").GetComponent ("AdmobVNTIS");
+		bannerAd = (AdmobMIRETRA)GameObject.Find ("AdmobMIRETRA").GetComponent ("AdmobMIRETRA");
 		bannerAd.hideBanner ();
-		interstitialAd =(AdmobVNTIS_Interstitial) GameObject.Find ("AdmobVNTIS_Interstitial").GetComponent ("AdmobVNTIS_Interstitial");
+		interstitialAd =(AdmobMIRETRA_Interstitial) GameObject.Find ("AdmobMIRETRA_Interstitial").GetComponent ("AdmobMIRETRA_Interstitial");
 		temp=0;
 		temp2=0;
 		au=GetComponent<AudioSource>();
