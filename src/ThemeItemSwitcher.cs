@@ -10,6 +10,8 @@ public class ThemeItemSwitcher : MonoBehaviour {
         // Only the theme panels are hidden at start, so the item panels stay visible by default.
         GameObject.Find("themes1").transform.localScale = new Vector3(0f, 0f, 0f);
         GameObject.Find("themes2").transform.localScale = new Vector3(0f, 0f, 0f);
+        // "dir" 1, saved by the arcade menu's themes button, opens the shop on the themes.
+        if (PlayerPrefs.GetInt("dir") == 1) onthemes();
     }
 	
 	// Update is called once per frame

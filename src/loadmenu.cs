@@ -155,18 +155,17 @@ public class loadmenu : MonoBehaviour
 	}
 
 	/// <summary>
-	/// This sets "xmas" to 1 and gotoplay_xmast sets it to 0, the reverse of what the names
-	/// suggest; check_xmas reads 1 as the on state.
+	/// This sets "xmas" to 0 and gotoplay_xmast sets it to 1; check_xmas reads 1 as the on state.
 	/// </summary>
 	public void gotoplay_normal()
 	{
-		PlayerPrefs.SetInt ("xmas", 1);
+		PlayerPrefs.SetInt ("xmas", 0);
 		SceneManager.LoadScene ("gameplay1");
 	}
 
 	public void gotoplay_xmast()
 	{
-		PlayerPrefs.SetInt ("xmas", 0);
+		PlayerPrefs.SetInt ("xmas", 1);
 		SceneManager.LoadScene ("gameplay1");
 	}
 
