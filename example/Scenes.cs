@@ -103,7 +103,7 @@ public static class Scenes
 		Add (b, typeof (BombHit));
 		Add (b, typeof (Collider2D));
 		Child (b, "blastpoint");
-		GameObject blast = Prefab ("bomroi", typeof (Rigidbody2D));
+		GameObject blast = Prefab ("bomroi", typeof (Rigidbody2D), typeof (Collider2D));
 		blast.tag = "bomroi";
 		Host.Set (b.GetComponent<BombHit> (), "bomroi", blast);
 		Host.Set (b.GetComponent<BombHit> (), "bomno", Prefab ("bomno", typeof (BombExplosion)));
@@ -115,6 +115,7 @@ public static class Scenes
 	{
 		GameObject arrow = Prefab ("arrow", typeof (Collider2D));
 		arrow.tag = "arrowhead";
+		arrow.GetComponent<Collider2D> ().isTrigger = true;
 		GameObject bird = Prefab ("bird", typeof (chim_in), typeof (Rigidbody2D), typeof (Collider2D));
 		Host.Set (bird.GetComponent<chim_in> (), "chimdead", Prefab ("chimdead", typeof (chimdead)));
 		GameObject weapon = Prefab ("vukhi", typeof (vukhibienmat));
@@ -196,7 +197,9 @@ public static class Scenes
 		Child (shared, "well", typeof (WellNotification), typeof (Collider2D));
 		Child (shared, "spikes", typeof (destroy_gai));
 		Child (shared, "bombzone", typeof (destroy_bom));
-		Host.Set (Child (shared, "frantic", typeof (frantic_in), typeof (Collider2D)).GetComponent<frantic_in> (), "vukhi", new[] { weapon });
+		GameObject sceneFrantic = Child (shared, "frantic", typeof (frantic_in), typeof (Collider2D));
+		Host.Set (sceneFrantic.GetComponent<frantic_in> (), "blast", frantic.GetComponent<frantic_in> ().blast);
+		Host.Set (sceneFrantic.GetComponent<frantic_in> (), "vukhi", new[] { weapon });
 		Set (Child (shared, "flybird", typeof (chimtren)), typeof (chimtren), "chim", new[] { bird });
 		Set (Child (shared, "birdspawner", typeof (BirdSpawner)), typeof (BirdSpawner), "chim", new[] { bird });
 		Child (shared, "plane", typeof (maybay));

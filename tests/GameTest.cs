@@ -54,6 +54,7 @@ public abstract class GameTest : IDisposable
 	{
 		GameObject arrow = Scenes.Obj ("arrowhead", typeof (Collider2D));
 		arrow.tag = "arrowhead";
+		arrow.GetComponent<Collider2D> ().isTrigger = true;
 		Host.Contact (arrow, target);
 	}
 
