@@ -171,8 +171,9 @@ public static class Scenes
 		Obj ("OnText", typeof (Text), typeof (Animator));
 		Each (typeof (Animator), "hetbom_noti", "hetheart_noti", "no_noti", "new_achi", "per_noti", "well_noti",
 			"becare_noti", "arrow_noti", "time_noti", "coin_noti", "ButtonTim", "ButtonHeart");
-		Obj ("hetgio_noti", typeof (Animator), typeof (hetgio_noti));
-		Obj ("hetten_noti", typeof (Animator), typeof (hetten_noti));
+		Each (typeof (Animator), "hetgio_noti", "hetten_noti");
+		Obj ("timeup", typeof (Animator), typeof (hetgio_noti));
+		Obj ("noarrows", typeof (Animator), typeof (hetten_noti));
 		Obj ("obnew", typeof (obnew)).transform.localScale = Vector3.zero;
 		Hidden ("new", "bronze", "silver", "gold");
 		Each (null, "arrowpanel", "timepanel", "bombpanel", "heartpanel");

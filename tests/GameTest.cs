@@ -13,14 +13,16 @@ using Xunit;
 
 public abstract class GameTest : IDisposable
 {
+	/// <summary>The scripts' static fields as they are at launch, read before any script runs.</summary>
+	static readonly (FieldInfo field, object value)[] launch = typeof (loadmenu).Assembly.GetTypes ()
+		.Where (t => !t.ContainsGenericParameters)
+		.SelectMany (t => t.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+		.Where (f => !f.IsLiteral && !f.IsInitOnly).Select (f => (f, f.GetValue (null))).ToArray ();
+
 	protected GameTest ()
 	{
 		Host.Reset ();
-		foreach (Type t in typeof (loadmenu).Assembly.GetTypes ().Where (t => !t.ContainsGenericParameters)) {
-			foreach (FieldInfo f in t.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue (null, f.FieldType.IsValueType ? Activator.CreateInstance (f.FieldType) : null);
-			t.TypeInitializer?.Invoke (null, null);
-		}
+		foreach ((FieldInfo field, object value) in launch) field.SetValue (null, value);
 		Scenes.Register ();
 		MoreScenes.Register ();
 	}

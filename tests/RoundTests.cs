@@ -273,4 +273,147 @@ public class RoundTests : GameTest
 		Host.Run (5.5f);
 		Assert.Equal (("+ 1", 8), (T ("CoinText"), Pref ("sumcoin")));
 	}
+
+	[Fact]
+	public void G9_time_up_ends_the_round_with_its_panel_notice_and_records ()
+	{
+		Open ("gameplay1", "best", 3, "sumcoin", 60);
+		foreach (string b in new[] { "balloon1", "balloon2" }) Hit (Target (b));
+		Host.Run (2.1f);
+		foreach (string b in new[] { "balloon1", "balloon2" }) Hit (Target (b));
+		Host.Frame ();
+		Assert.Equal (1f, Scale ("new"));
+		Assert.False (Over);
+		Host.Run (29);
+		Assert.True (Over);
+		Assert.Equal ((1f, 0f, 0f), (Scale ("obnew"), Scale ("hud"), Scale ("bronze")));
+		Assert.True (Got ("hetgio_noti", "oneasy") && Got ("timeup", "on_noti"));
+		Assert.Equal ((4, "4", "4", "60"), (Pref ("best"), T ("BestText"), T ("txt_score"), T ("SumText")));
+		Assert.Equal ("Go shop to unlock themes and items !", Txt ("over_text"));
+		Assert.Single (Host.Played, "fail");
+		Assert.True (Banner);
+		Assert.Equal (0, Interstitials);
+		Assert.Null (Find ("newbadge"));
+		Assert.Null (Find ("frantic"));
+		Host.Run (3.1f);
+		Assert.Null (Find ("timeup"));
+	}
+
+	[Theory]
+	[InlineData ("arrows", "hetten_noti")]
+	[InlineData ("bombs", "hetbom_noti")]
+	[InlineData ("hearts", "hetheart_noti")]
+	public void G9_each_end_shows_its_own_notice (string cause, string notice)
+	{
+		Open ("gameplay1");
+		for (int i = 0; i < 20 && cause == "arrows"; i++) Click ();
+		for (int i = 0; i < 3 && cause == "bombs"; i++) { Hit (Find ("bomb")); Host.Run (2.1f); }
+		for (int i = 0; i < 10 && cause == "hearts"; i++) heart.truHeart ();
+		Host.Frame ();
+		Assert.True (Over);
+		Assert.Equal (new[] { "hetten_noti", "hetbom_noti", "hetheart_noti" }.Select (n => n == notice), new[] { "hetten_noti", "hetbom_noti", "hetheart_noti" }.Select (n => Got (n, "oneasy")));
+		Assert.Equal (cause == "hearts" ? 0 : 50000, Find ("hetgio_noti").transform.position.x);
+	}
+
+	[Theory]
+	[InlineData (0, "best", 99, "")]
+	[InlineData (1, "bestbom", 20, "bronze silver")]
+	[InlineData (2, "bestextra", 100, "bronze")]
+	[InlineData (3, "bestgai", 150, "bronze silver gold")]
+	[InlineData (4, "besttap", 299, "bronze silver")]
+	public void G9_each_mode_keeps_its_best_and_medals (int mode, string key, int points, string medals)
+	{
+		Open ("gameplay1", "bommode", mode);
+		for (int i = 0; i < points; i++) guiScore.addScore ();
+		for (int i = 0; i < 10; i++) heart.truHeart ();
+		Host.Frame ();
+		Assert.Equal (points, Pref (key));
+		Assert.Equal (medals, string.Join (" ", new[] { "bronze", "silver", "gold" }.Where (m => Scale (m) == 1)));
+	}
+
+	[Fact]
+	public void G9_the_interstitial_shows_on_the_second_load_then_every_third_or_after_100_s ()
+	{
+		for (int load = 1; load <= 5; load++) {
+			Open ("gameplay1");
+			for (int i = 0; i < 10; i++) heart.truHeart ();
+			Host.Frame ();
+			Assert.Equal (load == 2 || load == 5 ? 1 : 0, Interstitials);
+		}
+		Open ("gameplay1", "bommode", 3);
+		Host.Run (100.5f);
+		heart.truHeart ();
+		Host.Frame ();
+		Assert.Equal (0, Interstitials);
+		for (int i = 0; i < 9; i++) heart.truHeart ();
+		Host.Frame ();
+		Assert.Equal (1, Interstitials);
+	}
+
+	[Fact]
+	public void G10_pause_stops_time_and_resume_goes_on ()
+	{
+		Save ("xmas", 0);
+		Host.Load ("gameplay1");
+		GameObject rain = Find ("rainmod");
+		Host.Frame ();
+		rain.SetActive (true);
+		AudioSource sound = rain.GetComponent<AudioSource> ();
+		Get<pause_bt> ("pauseButton").pause_click ();
+		Host.Frame ();
+		Assert.Equal ((0f, 1f, false), (Time.timeScale, Scale ("pausepanel"), sound.isPlaying));
+		Assert.True (Banner);
+		Get<pausecontrol> ("pausepanel").resume ();
+		Host.Frame ();
+		Assert.Equal ((1f, 0f, true), (Time.timeScale, Scale ("pausepanel"), sound.isPlaying));
+		Assert.False (Banner);
+		Host.SetInput (keys: KeyCode.Escape);
+		Host.Frame ();
+		Assert.Equal (0f, Time.timeScale);
+		Get<pausecontrol> ("pausepanel").resume ();
+		for (int i = 0; i < 10; i++) heart.truHeart ();
+		Host.SetInput (keys: KeyCode.Escape);
+		Host.Frame ();
+		Assert.Equal (1f, Time.timeScale);
+	}
+
+	[Fact]
+	public void G11_the_walker_moves_wraps_dies_and_falls ()
+	{
+		Open ("gameplay1");
+		GameObject walker = Scenes.Obj ("walker", typeof (character_move), typeof (Rigidbody2D), typeof (Collider2D));
+		Scenes.Obj ("chanduoi", typeof (chanduoi), typeof (Collider2D));
+		Scenes.Obj ("chantren", typeof (Collider2D));
+		Host.SetInput (tilt: new Vector3 (1, 0, 0));
+		Host.Frame ();
+		Assert.Equal (0.8f, walker.transform.position.x, 3);
+		Host.SetInput (keys: KeyCode.LeftArrow);
+		Host.Frame ();
+		Assert.Equal (0.74f, walker.transform.position.x, 3);
+		walker.transform.position = new Vector3 (-4.6f, 0, 0);
+		Host.Frame ();
+		Assert.Equal (3f, walker.transform.position.x);
+		Host.Contact (walker, Find ("chantren"));
+		Assert.False (Get<character_move> ("walker").dead);
+		Host.Contact (walker, Find ("bomb"));
+		Assert.True (Get<character_move> ("walker").dead);
+		Assert.Equal (2f, walker.GetComponent<Rigidbody2D> ().gravityScale);
+		Assert.True (Get<Collider2D> ("chanduoi").isTrigger);
+		walker.transform.position = new Vector3 (0, -11, 0);
+		Host.Frame ();
+		Host.Frame ();
+		Assert.Null (Find ("walker"));
+		Assert.Equal ("gameplay1", Scene);
+	}
+
+	[Fact]
+	public void G11_no_tilt_in_easy_mode ()
+	{
+		Open ("gameplay1", "easy", 1);
+		GameObject walker = Scenes.Obj ("walker", typeof (character_move));
+		Host.Frame ();
+		Host.SetInput (tilt: new Vector3 (1, 0, 0), keys: KeyCode.RightArrow);
+		Host.Frame ();
+		Assert.Equal (0.06f, walker.transform.position.x, 3);
+	}
 }
