@@ -41,7 +41,7 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 	}
 
-	public enum ForceMode2D { Force, Impulse }
+	public enum ForceMode2D { Impulse }
 
 	/// <summary>Nothing is simulated: a force moves nothing.</summary>
 	public class Rigidbody2D : Component

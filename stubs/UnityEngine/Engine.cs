@@ -71,7 +71,7 @@ namespace UnityEngine
 				Component n = (Component)Activator.CreateInstance (c.GetType ());
 				for (Type t = c.GetType (); t != typeof (Component) && t != typeof (MonoBehaviour); t = t.BaseType)
 					foreach (FieldInfo f in t.GetFields (All | BindingFlags.DeclaredOnly))
-						if ((f.IsPublic || f.IsDefined (typeof (SerializeField))) && !f.IsNotSerialized && !f.IsInitOnly) {
+						if ((f.IsPublic || f.IsDefined (typeof (SerializeField))) && !f.IsInitOnly) {
 							object v = f.GetValue (c);
 							f.SetValue (n, v is Array a ? a.Clone () : v);
 						}

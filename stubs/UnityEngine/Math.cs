@@ -18,8 +18,6 @@ namespace UnityEngine
 		public static Vector3 left { get { return new Vector3 (-1, 0, 0); } }
 		public static Vector3 operator + (Vector3 a, Vector3 b) { return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator * (Vector3 a, float d) { return new Vector3 (a.x * d, a.y * d, a.z * d); }
-		public static Vector3 operator * (float d, Vector3 a) { return a * d; }
-		public override string ToString () { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	/// <summary>Keeps the Euler angles it was made from; nothing here rotates anything.</summary>
@@ -36,7 +34,6 @@ namespace UnityEngine
 		public Color (float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 		public static Color red { get { return new Color (1, 0, 0, 1); } }
 		public static Color black { get { return new Color (0, 0, 0, 1); } }
-		public override string ToString () { return "RGBA(" + r + ", " + g + ", " + b + ", " + a + ")"; }
 	}
 
 	public struct Color32

@@ -116,7 +116,7 @@ namespace UnityEngine
 		public Quaternion rotation, localRotation;
 		internal List<Transform> children = new List<Transform> ();
 		Transform _parent;
-		public Transform parent { get { return _parent; } set { SetParent (value, true); } }
+		public Transform parent { get { return _parent; } }
 
 		public Transform GetChild (int index) { return children [index]; }
 
