@@ -51,6 +51,7 @@ namespace UnityEngine
 		readonly Transform _transform;
 		public Transform transform { get { return _transform; } }
 
+		/// <summary>Every object's transform is a RectTransform here, so a UI lookup of one finds it.</summary>
 		public GameObject (string name)
 		{
 			this.name = name;
