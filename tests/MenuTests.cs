@@ -59,7 +59,6 @@ public class MenuTests : GameTest
 		Host.Frame ();
 		Host.Frame ();
 		Assert.Equal (1f, music.volume);
-		Host.Errors.Clear ();
 	}
 
 	[Theory]
@@ -218,7 +217,6 @@ public class MenuTests : GameTest
 		Assert.Equal (0, Pref ("dir"));
 		Assert.Equal ("newshop", Opens (typeof (menuarcade), "gothemes"));
 		Assert.Equal (1, Pref ("dir"));
-		Host.Errors.Clear ();
 	}
 
 	[Fact]
