@@ -58,7 +58,7 @@ public class CoinCounter : MonoBehaviour {
 		coinText.text = " " + _coin;
 		// Any game-over condition marks the round result with "+" and saves the total each frame
 		// it holds.
-		if (timer.IsTimeUp () || BombCounter.hetbom () || ArrowCounter.HasNoArrows () || heart.hetHeart ()) {
+		if (timer.IsTimeUp () || BombCounter.hetbom () || ArrowCounter.HasNoArrows () || heart.hetHeart () || deadland.isDead ()) {
 			coinText.text = "+ " + _coin;
 			PlayerPrefs.SetInt ("sumcoin", sum_coin);
 		}

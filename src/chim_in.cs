@@ -13,8 +13,6 @@ public class chim_in : MonoBehaviour {
 	void Start () {
 		this.gameObject.SetActive (true);
 		new_achi = GameObject.Find ("new_achi");
-		// The count is read once at Start, so birds that exist at the same time each keep their
-		// own copy and the last save wins.
 		countChim = PlayerPrefs.GetInt ("countchim");
 	}
 	
@@ -26,14 +24,17 @@ public class chim_in : MonoBehaviour {
 	}
 	void OnTriggerEnter2D (Collider2D collider) {
 		if (collider.gameObject.tag == "arrowhead") {
-			countChim ++;//achievement
+			// Read again at the hit, so birds that exist at the same time add to one saved count.
+			countChim = PlayerPrefs.GetInt ("countchim") + 1;//achievement
 			PlayerPrefs.SetInt ("countchim", countChim);//achievement
 			control_achi_noti ();
 			Instantiate (this.chimdead, gameObject.transform.position, gameObject.transform.localRotation);
 			// The arrow is hidden by scaling it to zero instead of being destroyed.
 			collider.transform.localScale = new Vector3 (0f, 0f, 0f);
 			AudioSource.PlayClipAtPoint (au_bom, Vector3.zero);
-			Destroy (this.gameObject);
+			// Hidden now and removed after the notice's off trigger has run on it.
+			this.gameObject.SetActive (false);
+			Destroy (this.gameObject, 2f);
 		}
 	}
 	public void control_achi_noti(){
@@ -41,8 +42,6 @@ public class chim_in : MonoBehaviour {
 		// a threshold gets no award.
 		if (countChim == 10) {
 			new_achi.GetComponent<Animator> ().SetTrigger ("on_noti");
-			// The off trigger is scheduled on this bird, but the bird is destroyed in the same
-			// frame, so onNew may never run.
 			Invoke ("onNew", 1f);
 			CoinCounter.addCoin10 ();
 			CoinCounter.regSum();

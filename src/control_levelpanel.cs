@@ -91,8 +91,8 @@ public class control_levelpanel : MonoBehaviour
 		// The score text is rebuilt every frame, so it follows the score as it changes.
 		GameObject.Find ("FruitText").GetComponent<Text> ().text = "Level " + level_now + "\nShoot all balloons: " + score.returnscore () + "/" + score_Goal;
 
-		// check for end game
-		if (bom_in_level.isDead () || timer.IsTimeUp () || ArrowCounter.HasNoArrows ()) {
+		// check for end game; the last arrow popping the last balloon completes the level
+		if (bom_in_level.isDead () || timer.IsTimeUp () || (ArrowCounter.HasNoArrows () && score.returnscore () != score_Goal)) {
 			// This marks the fail sound as due. The block further down plays it only while temp2
 			// is still 0.
 			temp = 1; // make sound effect single one time

@@ -330,7 +330,7 @@ public class control_levelpanel2 : MonoBehaviour
 			set_textgoal (); 
 		}
 		if (level_now == 11) {
-			score_Goal = 25;
+			score_Goal = 22;
 			score_Silver = 23;
 			score_Gold = 24;	
 			set_textgoal (); 

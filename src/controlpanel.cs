@@ -43,7 +43,7 @@ public class controlpanel : MonoBehaviour {
 		// also trigger an interstitial.
 		if(TimeSinceLoad > 100.0f && TimeSinceLoad < 100.5f && sessionCount != 0) ShowInterstitialFlag = 1.0f;
 		// This block runs every frame while the game is over, not just once.
-		if(timer.IsTimeUp()||BombCounter.hetbom()||ArrowCounter.HasNoArrows()||heart.hetHeart()){
+		if(timer.IsTimeUp()||BombCounter.hetbom()||ArrowCounter.HasNoArrows()||heart.hetHeart()||deadland.isDead()){
 			  bannerAd.showBanner (); 
 			// The interstitial shows after three or more loads or a long run. Resetting the
 			// counter and the flag stops it from showing again on the next frame.

@@ -68,7 +68,7 @@ public class guiScore : MonoBehaviour {
 		}
 		// The save runs every frame while the game is over. It is harmless because best only
 		// rises.
-		if(timer.IsTimeUp()||BombCounter.hetbom()||ArrowCounter.HasNoArrows()||heart.hetHeart()){
+		if(timer.IsTimeUp()||BombCounter.hetbom()||ArrowCounter.HasNoArrows()||heart.hetHeart()||deadland.isDead()){
 			if(bommode==0)
 				PlayerPrefs.SetInt("best",best);
 			if(bommode==1)

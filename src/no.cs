@@ -43,7 +43,7 @@ public class no : MonoBehaviour
 
 			// The count is saved before the milestone check, so a milestone pays out only once as
 			// long as the stored count is never reduced.
-			countPer++;
+			countPer=PlayerPrefs.GetInt("countper")+1;
 			PlayerPrefs.SetInt("countper",countPer);
 			control_achi_noti();
 			Instantiate(_no, this.gameObject.transform.position,this.gameObject.transform.localRotation);

@@ -51,6 +51,17 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
+	public void L1_the_last_arrow_popping_the_last_balloon_completes_the_level ()
+	{
+		Open ("play", "levelnow", 1, "levelfull", 1);
+		for (int i = 0; i < 10; i++) Click ();
+		Hit (Balloon (0));
+		Host.Run (0.54f);
+		Assert.Equal ((2, 1f), (Pref ("levelfull"), Scale ("levelpanel")));
+		Assert.True (Got ("complete_noti", "oneasy"));
+	}
+
+	[Fact]
 	public void L1_plain_balloons_pop_without_scoring_and_the_last_level_goes_back_to_the_list ()
 	{
 		Open ("play", "levelnow", 115, "levelfull", 115);
@@ -111,6 +122,11 @@ public class LevelTests : GameTest
 		Get<intro_panel2> ("intro").begin ();
 		Host.Run (32);
 		Assert.Equal ((3, 1f), (Pref ("medal1"), Scale ("fail_noti")));
+		Open ("play3", "levelnow2", 11);
+		Get<intro_panel2> ("intro").begin ();
+		score._score = 24;
+		Host.Run (0.6f);
+		Assert.Equal ((1f, 1f, 3), (Scale ("bronze_result"), Scale ("gold_result"), Pref ("medal11")));
 	}
 
 	[Theory]

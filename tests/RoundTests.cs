@@ -164,6 +164,8 @@ public class RoundTests : GameTest
 		Find ("chimdead(Clone)").transform.position = new Vector3 (0, -10, 0);
 		Host.Frame ();
 		Assert.Null (Find ("chimdead(Clone)"));
+		Host.Run (1);
+		Assert.True (Got ("new_achi", "off_noti"));
 	}
 
 	[Fact]
@@ -244,6 +246,9 @@ public class RoundTests : GameTest
 		Assert.True (Got ("ButtonTim", "tim"));
 		Host.Contact (Find ("bomroi(Clone)"), Find ("deadland"));
 		Assert.True (deadland.isDead ());
+		Host.Frame ();
+		Assert.True (Over);
+		Assert.Equal (("0", "0", 1f), (T ("txt_score"), T ("SumText"), Scale ("obnew")));
 	}
 
 	[Fact]

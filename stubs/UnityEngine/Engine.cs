@@ -13,6 +13,7 @@ namespace UnityEngine
 		internal static List<GameObject> objects = new List<GameObject> ();
 		internal static List<Object> destroyQueue = new List<Object> ();
 		internal static List<Scheduled> invokes = new List<Scheduled> ();
+		internal static List<KeyValuePair<float, Object>> timedDestroys = new List<KeyValuePair<float, Object>> ();
 		internal static List<KeyValuePair<string, Action>> scenes = new List<KeyValuePair<string, Action>> ();
 		internal static string sceneName = "", pendingLoad;
 		internal static int sceneIndex = -1;
@@ -159,6 +160,10 @@ namespace UnityEngine
 				if (!invokes.Contains (s)) continue;
 				if (s.repeat > 0) s.due += s.repeat; else invokes.Remove (s);
 				Call (s.target, s.method);
+			}
+			foreach (KeyValuePair<float, Object> d in timedDestroys.Where (d => d.Key <= clock).ToList ()) {
+				timedDestroys.Remove (d);
+				Object.Destroy (d.Value);
 			}
 			Input.Clear ();
 			EndOfFrame ();

@@ -27,6 +27,12 @@ namespace UnityEngine
 			if (!IsNull (obj)) Engine.destroyQueue.Add (obj);
 		}
 
+		/// <summary>Destroys the object at the end of the first frame after that much game time.</summary>
+		public static void Destroy (Object obj, float t)
+		{
+			Engine.timedDestroys.Add (new KeyValuePair<float, Object> (Engine.clock + t, obj));
+		}
+
 		/// <summary>Copies a GameObject with its children and serialized fields into the scene, with Awake at once.</summary>
 		public static T Instantiate<T> (T original, Vector3 position, Quaternion rotation) where T : Object
 		{
