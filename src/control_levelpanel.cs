@@ -34,8 +34,8 @@ public class control_levelpanel : MonoBehaviour
 	public AudioClip au_fail, CompleteClip; // keep audio clips
 
 	private AudioSource au;
-	private AdmobMIRETRA_Interstitial y;
-	private AdmobMIRETRA x;
+	private AdmobMIRETRA_Interstitial interstitialAd;
+	private AdmobMIRETRA bannerAd;
 	/// <summary>
 	/// Shared by every instance and kept across scene reloads, so it counts level loads. Starting
 	/// at 1, the first Awake makes it 2, so the first interstitial appears on the third load and
@@ -49,9 +49,9 @@ public class control_levelpanel : MonoBehaviour
 	void Start ()
 	{
 		// Both ad objects must exist in the scene by name, or the lookups below come back null.
-		x = GameObject.Find ("AdmobMIRETRA").GetComponent ("AdmobMIRETRA") as AdmobMIRETRA;
-		x.hideBanner ();
-		y = GameObject.Find ("AdmobMIRETRA_Interstitial").GetComponent ("AdmobMIRETRA_Interstitial") as AdmobMIRETRA_Interstitial;
+		bannerAd = GameObject.Find ("AdmobMIRETRA").GetComponent<AdmobMIRETRA> ();
+		bannerAd.hideBanner ();
+		interstitialAd = GameObject.Find ("AdmobMIRETRA_Interstitial").GetComponent<AdmobMIRETRA_Interstitial> ();
 		temp = 0;
 		temp2 = 0;
 		level_now = PlayerPrefs.GetInt ("levelnow"); // take current level
@@ -139,9 +139,9 @@ public class control_levelpanel : MonoBehaviour
 		if (bom_in_level.isDead () || timer.IsTimeUp () || ArrowCounter.HasNoArrows () || score.returnscore () == score_Goal) {
 			// destroy pause button when all balloon down
 			Destroy (GameObject.Find ("pauseButton"));
-			x.showBanner ();
+			bannerAd.showBanner ();
 			if (i >= 4) {
-				y.showInterstitial ();
+				interstitialAd.showInterstitial ();
 				i = 0;
 			}
 		}
@@ -149,7 +149,7 @@ public class control_levelpanel : MonoBehaviour
 
 	void showInter ()
 	{
-		y.showInterstitial ();
+		interstitialAd.showInterstitial ();
 	}
 
 	public void set_complete ()

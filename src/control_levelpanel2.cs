@@ -27,8 +27,8 @@ public class control_levelpanel2 : MonoBehaviour
 	public AudioClip CompleteClip, SuccessClip, au_fail; // keep audio clips
 
 	private AudioSource au;
-	private AdmobMIRETRA_Interstitial y;
-	private AdmobMIRETRA x;
+	private AdmobMIRETRA_Interstitial interstitialAd;
+	private AdmobMIRETRA bannerAd;
 	/// <summary>
 	/// Shared by every instance and kept across scene loads. It counts level loads for the
 	/// interstitial: shown when it reaches 4, then reset to 0.
@@ -93,9 +93,9 @@ public class control_levelpanel2 : MonoBehaviour
 
 	void Start ()
 	{
-		x = GameObject.Find ("AdmobMIRETRA").GetComponent ("AdmobMIRETRA") as AdmobMIRETRA;
-		x.hideBanner ();
-		y = GameObject.Find ("AdmobMIRETRA_Interstitial").GetComponent ("AdmobMIRETRA_Interstitial") as AdmobMIRETRA_Interstitial;
+		bannerAd = GameObject.Find ("AdmobMIRETRA").GetComponent<AdmobMIRETRA> ();
+		bannerAd.hideBanner ();
+		interstitialAd = GameObject.Find ("AdmobMIRETRA_Interstitial").GetComponent<AdmobMIRETRA_Interstitial> ();
 		temp = 0;
 		temp2 = 0;
 		// This must run before set_goal, which picks the thresholds from level_now.
@@ -192,9 +192,9 @@ public class control_levelpanel2 : MonoBehaviour
 		// The banner shows on every end state. The interstitial also shows on every fourth load,
 		// counted by i.
 		if (timer.IsTimeUp () || ArrowCounter.HasNoArrows () || score.returnscore () >= score_Gold) {
-			x.showBanner ();
+			bannerAd.showBanner ();
 			if (i >= 4) {
-				y.showInterstitial ();
+				interstitialAd.showInterstitial ();
 				i = 0;
 			}
 		}
@@ -202,7 +202,7 @@ public class control_levelpanel2 : MonoBehaviour
 
 	void showInter ()
 	{
-		y.showInterstitial ();
+		interstitialAd.showInterstitial ();
 	}
 
 	public void set_complete ()

@@ -19,9 +19,9 @@ public class controlpanel : MonoBehaviour {
 	}
 	// Use this for initialization
 	void Start () {
-		bannerAd = (AdmobMIRETRA)GameObject.Find ("AdmobMIRETRA").GetComponent ("AdmobMIRETRA");
+		bannerAd = GameObject.Find ("AdmobMIRETRA").GetComponent<AdmobMIRETRA> ();
 		bannerAd.hideBanner ();
-		interstitialAd =(AdmobMIRETRA_Interstitial) GameObject.Find ("AdmobMIRETRA_Interstitial").GetComponent ("AdmobMIRETRA_Interstitial");
+		interstitialAd = GameObject.Find ("AdmobMIRETRA_Interstitial").GetComponent<AdmobMIRETRA_Interstitial> ();
 		temp=0;
 		temp2=0;
 		au=GetComponent<AudioSource>();

@@ -5,13 +5,13 @@ using UnityEngine;
 /// </summary>
 public class pause_bt : MonoBehaviour 
 {
-	private AdmobMIRETRA x;
+	private AdmobMIRETRA bannerAd;
 
 
 	void Start () 
 	{
 
-		x=(AdmobMIRETRA)GameObject.Find("AdmobMIRETRA").GetComponent("AdmobMIRETRA");
+		bannerAd=GameObject.Find("AdmobMIRETRA").GetComponent<AdmobMIRETRA>();
 
 	}
 	
@@ -23,7 +23,7 @@ public class pause_bt : MonoBehaviour
 	public void pause_click()
 	{
 		Time.timeScale = 0;
-		x.showBanner ();
+		bannerAd.showBanner ();
 	}
 
 

@@ -6,14 +6,14 @@ using UnityEngine.UI;
 /// </summary>
 public class pausecontrol : MonoBehaviour 
 {
-	private AdmobMIRETRA x;
+	private AdmobMIRETRA bannerAd;
 	// Use this for initialization
 	void Start () 
 	{
 		Time.timeScale=1;
 		gameObject.transform.localScale=new Vector3(0,0,0);
 
-		x=(AdmobMIRETRA)GameObject.Find("AdmobMIRETRA").GetComponent("AdmobMIRETRA");
+		bannerAd=GameObject.Find("AdmobMIRETRA").GetComponent<AdmobMIRETRA>();
 	}
 	
 	// Update is called once per frame
@@ -42,6 +42,6 @@ public class pausecontrol : MonoBehaviour
 	public void resume()
 	{
 		Time.timeScale=1;
-		x.hideBanner ();
+		bannerAd.hideBanner ();
 	}
 }

@@ -6,11 +6,11 @@ using UnityEngine.UI;
 /// </summary>
 public class pausecontrol2 : MonoBehaviour 
 {
-	private AdmobMIRETRA x;
+	private AdmobMIRETRA bannerAd;
 	
 	void Start () 
 	{
-		x=(AdmobMIRETRA)GameObject.Find("AdmobMIRETRA").GetComponent("AdmobMIRETRA");
+		bannerAd=GameObject.Find("AdmobMIRETRA").GetComponent<AdmobMIRETRA>();
 	
 	}
 	
@@ -38,12 +38,12 @@ public class pausecontrol2 : MonoBehaviour
 	{
 		Time.timeScale = 1f;
 		GameObject.Find ("PausePanel").transform.localScale = new Vector3 (0, 0, 0);
-		x.hideBanner ();
+		bannerAd.hideBanner ();
 	}
 	
 	public void pause_game()
 	{
-		x.showBanner ();
+		bannerAd.showBanner ();
 		// A near-zero scale rather than 0, so the game is slowed almost to a stop instead of fully
 		// frozen.
 		Time.timeScale = 0.0001f;

@@ -16,8 +16,8 @@ public class tiso_control_panel : MonoBehaviour {
     public AudioClip au_draw;
     public AudioClip au_lost;
     int tempsound;
-    private AdmobMIRETRA_Interstitial y;
-    private AdmobMIRETRA x;
+    private AdmobMIRETRA_Interstitial interstitialAd;
+    private AdmobMIRETRA bannerAd;
     public int score_com;
     public int match;
     public int win;
@@ -53,9 +53,9 @@ public class tiso_control_panel : MonoBehaviour {
         draw = PlayerPrefs.GetInt("draw");
         settimeinvoke();
         set_round_text();
-        x = (AdmobMIRETRA)GameObject.Find("AdmobMIRETRA").GetComponent("AdmobMIRETRA");
-        x.hideBanner();
-        y = (AdmobMIRETRA_Interstitial)GameObject.Find("AdmobMIRETRA_Interstitial").GetComponent("AdmobMIRETRA_Interstitial");
+        bannerAd = GameObject.Find("AdmobMIRETRA").GetComponent<AdmobMIRETRA>();
+        bannerAd.hideBanner();
+        interstitialAd = GameObject.Find("AdmobMIRETRA_Interstitial").GetComponent<AdmobMIRETRA_Interstitial>();
         au = GetComponent<AudioSource>();
         gameObject.transform.localScale = new Vector3(0f, 0f, 0f);
         // The computer scores on a fixed interval set by the round, so later rounds score faster:
@@ -208,12 +208,12 @@ public class tiso_control_panel : MonoBehaviour {
             gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
             PlayerPrefs.SetInt("match", match);
             setwintext();
-            x.showBanner();
+            bannerAd.showBanner();
             // The interstitial is shown only once this panel has been created at least twice, and
             // the counter resets after each showing.
             if (i>=2)
             {
-                y.showInterstitial();
+                interstitialAd.showInterstitial();
                 i = 0;
             }
         }

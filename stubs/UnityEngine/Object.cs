@@ -93,11 +93,6 @@ namespace UnityEngine
 			return default (T);
 		}
 
-		public Component GetComponent (string type)
-		{
-			return components.Find (c => c.GetType ().Name == type && !c.destroyed);
-		}
-
 		public T AddComponent<T> () where T : Component, new()
 		{
 			T c = new T ();
