@@ -41,10 +41,10 @@ public class control_levelpanel : MonoBehaviour
 	/// at 1, the first Awake makes it 2, so the first interstitial appears on the third load and
 	/// then on every fourth load.
 	/// </summary>
-	static int i = 1;
+	static int sessionCount = 1;
 	void Awake ()
 	{
-		i++;
+		sessionCount++;
 	}
 	void Start ()
 	{
@@ -134,15 +134,15 @@ public class control_levelpanel : MonoBehaviour
 			temp2 = 1; // prevent play again
 			au.PlayOneShot (au_fail, 1f);
 		}
-		// The banner shows on any end state. The interstitial also shows when the load counter i
-		// has reached 4, and i is then reset to 0.
+		// The banner shows on any end state. The interstitial also shows when the load counter
+		// sessionCount has reached 4, and sessionCount is then reset to 0.
 		if (bom_in_level.isDead () || timer.IsTimeUp () || ArrowCounter.HasNoArrows () || score.returnscore () == score_Goal) {
 			// destroy pause button when all balloon down
 			Destroy (GameObject.Find ("pauseButton"));
 			bannerAd.showBanner ();
-			if (i >= 4) {
+			if (sessionCount >= 4) {
 				interstitialAd.showInterstitial ();
-				i = 0;
+				sessionCount = 0;
 			}
 		}
 	}

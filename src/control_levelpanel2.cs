@@ -33,13 +33,13 @@ public class control_levelpanel2 : MonoBehaviour
 	/// Shared by every instance and kept across scene loads. It counts level loads for the
 	/// interstitial: shown when it reaches 4, then reset to 0.
 	/// </summary>
-	static int i = 1;
+	static int sessionCount = 1;
 	void Awake ()
 	{
 		// temp also gates the sounds in Update: each one plays only while temp is 0, so only one
 		// end sound plays.
 		temp = 0;
-		i++;
+		sessionCount++;
 	}
 
 	/// <summary>
@@ -190,12 +190,12 @@ public class control_levelpanel2 : MonoBehaviour
 
 
 		// The banner shows on every end state. The interstitial also shows on every fourth load,
-		// counted by i.
+		// counted by sessionCount.
 		if (timer.IsTimeUp () || ArrowCounter.HasNoArrows () || score.returnscore () >= score_Gold) {
 			bannerAd.showBanner ();
-			if (i >= 4) {
+			if (sessionCount >= 4) {
 				interstitialAd.showInterstitial ();
-				i = 0;
+				sessionCount = 0;
 			}
 		}
 	}

@@ -10,7 +10,7 @@ public class tiso_control_panel : MonoBehaviour {
     /// A static counter of how many times this panel has been created, used to show the
     /// interstitial only every other time.
     /// </summary>
-    static int i = 0;
+    static int sessionCount = 0;
     AudioSource au;
     public AudioClip au_win;
     public AudioClip au_draw;
@@ -30,7 +30,7 @@ public class tiso_control_panel : MonoBehaviour {
     public float timebegin;
     public int score_nhay;
     void Awake()
-    {   i++;
+    {   sessionCount++;
         // Forces mode 0 so the timer does not treat the match as an untimed mode.
         PlayerPrefs.SetInt("bommode", 0);
         score_nhay = 6;
@@ -211,10 +211,10 @@ public class tiso_control_panel : MonoBehaviour {
             bannerAd.showBanner();
             // The interstitial is shown only once this panel has been created at least twice, and
             // the counter resets after each showing.
-            if (i>=2)
+            if (sessionCount>=2)
             {
                 interstitialAd.showInterstitial();
-                i = 0;
+                sessionCount = 0;
             }
         }
     }
