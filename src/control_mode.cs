@@ -65,7 +65,7 @@ public class control_mode : MonoBehaviour {
 			// returns 1, so this loop spawns one bird.
 			for (b = 0; b < Random.Range(1,1); b++){
 				throwForce = new Vector2(Random.Range(-9f,-12f), Random.Range(6,9));
-				GameObject spawned = Instantiate(bird_trai[Random.Range(0, bird_trai.Length)], new Vector3(Random.Range(8,9), Random.Range(2,3),0), Quaternion.identity) as GameObject;
+				GameObject spawned = Instantiate(bird_trai[Random.Range(0, bird_trai.Length)], new Vector3(Random.Range(8,9), Random.Range(2,3),0), Quaternion.identity);
 				spawned.GetComponent<Rigidbody2D>().AddForce(throwForce, ForceMode2D.Impulse);
 			}
 		}
@@ -75,7 +75,7 @@ public class control_mode : MonoBehaviour {
 			// fixed 3 to 6 draw.
 			for (b = 0; b < Random.Range(3,7); b++){
 				throwForce = new Vector2(Random.Range(-2f,2f), Random.Range(4,7));
-				GameObject spawned = Instantiate(ba[Random.Range(0, ba.Length)], new Vector3(Random.Range(-2,5), -7,0), Quaternion.identity) as GameObject;
+				GameObject spawned = Instantiate(ba[Random.Range(0, ba.Length)], new Vector3(Random.Range(-2,5), -7,0), Quaternion.identity);
 				spawned.GetComponent<Rigidbody2D>().AddForce(throwForce, ForceMode2D.Impulse);
 			}
 		}
@@ -85,7 +85,7 @@ public class control_mode : MonoBehaviour {
 			// spawns one target.
 			for (b = 0; b < Random.Range(1,2); b++){
 				throwForce = new Vector2(Random.Range(-2f,1f), Random.Range(12,15));
-				GameObject spawned = Instantiate(ba2[Random.Range(0, ba2.Length)], new Vector3(Random.Range(2,4), -5,0),  Quaternion.identity) as GameObject;
+				GameObject spawned = Instantiate(ba2[Random.Range(0, ba2.Length)], new Vector3(Random.Range(2,4), -5,0),  Quaternion.identity);
 				spawned.GetComponent<Rigidbody2D>().AddForce(throwForce, ForceMode2D.Impulse);
 			}
 		}
@@ -93,7 +93,7 @@ public class control_mode : MonoBehaviour {
 		byte b;
 			for (b = 0; b < Random.Range(1,2); b++){
 				throwForce = new Vector2(Random.Range(-2f,1f), Random.Range(12,15));
-				GameObject spawned = Instantiate(ba3[Random.Range(0, ba3.Length)], new Vector3(Random.Range(2,4), -5,0),  Quaternion.identity) as GameObject;
+				GameObject spawned = Instantiate(ba3[Random.Range(0, ba3.Length)], new Vector3(Random.Range(2,4), -5,0),  Quaternion.identity);
 				spawned.GetComponent<Rigidbody2D>().AddForce(throwForce, ForceMode2D.Impulse);
 			}
 		}

@@ -11,7 +11,7 @@ public class control_select : MonoBehaviour {
 		can=GameObject.Find("scene_select");
 		// SceneButtons must have at least as many slots as scene_, or this throws.
 		for(int u=0;u<scene_.Length;u++){
-			SceneButtons[u]=Instantiate(scene_[u], new  Vector3(-311, -150, 0), transform.localRotation) as GameObject;
+			SceneButtons[u]=Instantiate(scene_[u], new  Vector3(-311, -150, 0), transform.localRotation);
 			SceneButtons[u].transform.SetParent (can.transform, false);
 		}
 	}

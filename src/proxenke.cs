@@ -29,7 +29,7 @@ public class proxenke : MonoBehaviour {
             throwForce = new Vector2(Random.Range(-2f, 2f), Random.Range(4, 7));
             // The spawn x comes from the int overload, giving -2..4, and y = -7 is below the
             // visible area.
-            GameObject obj = Instantiate(ba[Random.Range(0, ba.Length)], new Vector3(Random.Range(-2, 5), -7, 0), Quaternion.identity) as GameObject;
+            GameObject obj = Instantiate(ba[Random.Range(0, ba.Length)], new Vector3(Random.Range(-2, 5), -7, 0), Quaternion.identity);
             obj.GetComponent<Rigidbody2D>().AddForce(throwForce, ForceMode2D.Impulse);
             
         }

@@ -25,7 +25,7 @@ public class proxenke2 : MonoBehaviour {
         for (byte i = 0; i < Random.Range(3, 7); i++)
         {
             throwForce = new Vector2(Random.Range(-2f, 2f), Random.Range(4, 7));
-            GameObject obj = Instantiate(ba[Random.Range(0, ba.Length)], new Vector3(Random.Range(-2, 5), -7, 0), Quaternion.identity) as GameObject;
+            GameObject obj = Instantiate(ba[Random.Range(0, ba.Length)], new Vector3(Random.Range(-2, 5), -7, 0), Quaternion.identity);
             obj.GetComponent<Rigidbody2D>().AddForce(throwForce, ForceMode2D.Impulse);
 
         }
