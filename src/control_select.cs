@@ -21,7 +21,7 @@ public class control_select : MonoBehaviour {
 		// Only the selected button is forced to full scale. The others keep their prefab scale.
 		for(int k=0;k<SceneButtons.Length;k++){
 			if(k==SelectedIndex){
-				SceneButtons[k].transform.localScale=new Vector3(1*1.0f,1*1.0f,1*1.0f);
+				SceneButtons[k].transform.localScale=new Vector3(1,1,1);
 			}
 		}
 	}

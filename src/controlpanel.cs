@@ -27,7 +27,7 @@ public class controlpanel : MonoBehaviour {
 		au=GetComponent<AudioSource>();
 		// The game-over panel starts hidden at zero scale and is shown when any end condition
 		// holds.
-		gameObject.transform.localScale=new Vector3(0*1.0f,0*1.0f,0*1.0f);
+		gameObject.transform.localScale=new Vector3(0,0,0);
 	}
 	void showInter(){
 		interstitialAd.showInterstitial ();
@@ -54,8 +54,8 @@ public class controlpanel : MonoBehaviour {
 				TimeSinceLoad=0;
 			}
 			temp=1;
-			gameObject.transform.localScale=new Vector3(1*1.0f,1*1.0f,1*1.0f);
-			GameObject.Find("obnew").transform.localScale=new Vector3(1*1.0f,1*1.0f,1*1.0f);
+			gameObject.transform.localScale=new Vector3(1,1,1);
+			GameObject.Find("obnew").transform.localScale=new Vector3(1,1,1);
 			if(timer.IsTimeUp())
 			GameObject.Find("hetgio_noti").GetComponent<Animator>().SetTrigger("oneasy");
 			if(ArrowCounter.HasNoArrows()){

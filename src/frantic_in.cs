@@ -29,7 +29,7 @@ public class frantic_in : MonoBehaviour {
 				Instantiate(blast, collider.gameObject.transform.position,collider.gameObject.transform.localRotation);
 				gameObject.SetActive(false);
 				Instantiate(vukhi[Random.Range(0, vukhi.Length)], new Vector3(0,0,0),  Quaternion.identity);
-				collider.transform.localScale=new Vector3(0*1.0f,0*1.0f,0*1.0f);
+				collider.transform.localScale=new Vector3(0,0,0);
 				AudioSource.PlayClipAtPoint(au_no,Vector3.zero);
 				AudioSource.PlayClipAtPoint(au_yo,Vector3.zero);
 				Destroy(gameObject);

@@ -64,7 +64,7 @@ public class guiScore : MonoBehaviour {
 		(score>PlayerPrefs.GetInt("bestextra")&&bommode==2)||
 		(score>PlayerPrefs.GetInt("bestgai")&&bommode==3)||
 		(score>PlayerPrefs.GetInt("besttap")&&bommode==4)){
-				go.transform.localScale=new Vector3(1*1.0f,1*1.0f,1*1.0f);
+				go.transform.localScale=new Vector3(1,1,1);
 		}
 		// The save runs every frame while the game is over. It is harmless because best only
 		// rises.
@@ -89,7 +89,7 @@ public class guiScore : MonoBehaviour {
 				( PlayerPrefs.GetInt("bommode") ==2 && score>=100 ) ||
 			    ( PlayerPrefs.GetInt("bommode") ==3 && score>=50 )  ||
 			    ( PlayerPrefs.GetInt("bommode") ==4 && score>=100 )){
-					GameObject.Find("bronze").transform.localScale=new Vector3(1*1.0f,1*1.0f,1*1.0f);
+					GameObject.Find("bronze").transform.localScale=new Vector3(1,1,1);
 				
 			}
 			if( ( PlayerPrefs.GetInt("bommode") ==0 && score>=200 )||
@@ -97,7 +97,7 @@ public class guiScore : MonoBehaviour {
 			    ( PlayerPrefs.GetInt("bommode") ==2 && score>=200 ) ||
 			    ( PlayerPrefs.GetInt("bommode") ==3 && score>=100 )  ||
 			    ( PlayerPrefs.GetInt("bommode") ==4 && score>=200 )){
-					GameObject.Find("silver").transform.localScale=new Vector3(1*1.0f,1*1.0f,1*1.0f);
+					GameObject.Find("silver").transform.localScale=new Vector3(1,1,1);
 				
 			}
 			if( ( PlayerPrefs.GetInt("bommode") ==0 && score>=300 )||
@@ -105,7 +105,7 @@ public class guiScore : MonoBehaviour {
 			    ( PlayerPrefs.GetInt("bommode") ==2 && score>=300 ) ||
 			    ( PlayerPrefs.GetInt("bommode") ==3 && score>=150 )  ||
 			    ( PlayerPrefs.GetInt("bommode") ==4 && score>=300 )){
-					GameObject.Find("gold").transform.localScale=new Vector3(1*1.0f,1*1.0f,1*1.0f);
+					GameObject.Find("gold").transform.localScale=new Vector3(1,1,1);
 				
 			}
 		}

@@ -10,7 +10,7 @@ public class hidden : MonoBehaviour {
 
 		// Any end condition hides this object by setting its scale to zero.
 		if(timer.IsTimeUp()||ArrowCounter.HasNoArrows()||heart.hetHeart()||BombCounter.hetbom()||deadland.isDead() ){
-				gameObject.transform.localScale=new Vector3(0*1.0f,0*1.0f,0*1.0f);
+				gameObject.transform.localScale=new Vector3(0,0,0);
 		}
 	}
 }

@@ -19,12 +19,12 @@ public class intro_panel2 : MonoBehaviour {
 	/// Restores normal speed, reveals the gameplay UI, then removes the intro panel.
 	/// </summary>
 	public void begin(){
-		Time.timeScale=1*1.0f;
+		Time.timeScale=1;
 		AudioSource.PlayClipAtPoint(au_clap,Vector3.zero);
-		GameObject.Find("Bow").transform.localScale=new Vector3(1*1.0f,1*1.0f,1*1.0f);
-		GameObject.Find("HandParent").transform.localScale=new Vector3(1*1.0f,1*1.0f,1*1.0f);
-		GameObject.Find("ScorePanel").transform.localScale=new Vector3(1*1.0f,1*1.0f,1*1.0f);
-		GameObject.Find("MedalsPanel").transform.localScale=new Vector3(1*1.0f,1*1.0f,1*1.0f);
+		GameObject.Find("Bow").transform.localScale=new Vector3(1,1,1);
+		GameObject.Find("HandParent").transform.localScale=new Vector3(1,1,1);
+		GameObject.Find("ScorePanel").transform.localScale=new Vector3(1,1,1);
+		GameObject.Find("MedalsPanel").transform.localScale=new Vector3(1,1,1);
 
 		Destroy(gameObject);
 	}

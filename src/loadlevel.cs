@@ -14,7 +14,7 @@ public class loadlevel : MonoBehaviour {
 	public void load_level(){
 		// timeScale carries over between scenes, so it is reset before reloading the current
 		// scene.
-		Time.timeScale=1*1.0f;
+		Time.timeScale=1;
 		Application.LoadLevel(Application.loadedLevelName);
 	}
 	public void loadtour(){
@@ -29,7 +29,7 @@ public class loadlevel : MonoBehaviour {
 	/// paused.
 	/// </summary>
 	public void load_arcade(){
-		Time.timeScale=1*1.0f;
+		Time.timeScale=1;
 		Application.LoadLevel("arcade");
 	}
 	public void load_achi(){
