@@ -82,29 +82,28 @@ public class bg_control : MonoBehaviour {
 			// scale.
 			bg_blue1.transform.localScale = new Vector3 (12f, 4f, 1f); 
 			foreach (GameObject g in thaymaus) {
-				(g.GetComponent<SpriteRenderer>()).color = new Color32 (255, 255, 255 , 255);
+				g.GetComponent<SpriteRenderer>().color = new Color32 (255, 255, 255 , 255);
 			}
 		}
 		if (BackgroundRoll > 4 && BackgroundRoll <= 6) {
 			bg_scape1.transform.localScale = new Vector3 (12f, 4f, 1f); 
 			foreach (GameObject g in thaymaus) {
-				(g.GetComponent<SpriteRenderer> ()).color = new Color32 (214, 178, 178, 255);
+				g.GetComponent<SpriteRenderer> ().color = new Color32 (214, 178, 178, 255);
 			}
 		}
 		if (BackgroundRoll > 6 && BackgroundRoll <= 8) {
 			bg_scape2.transform.localScale = new Vector3 (13f, 6f, 1f); 
 			foreach (GameObject g in thaymaus) {
-				(g.GetComponent<SpriteRenderer> ()).color = new Color32 (255, 227, 135, 255);
+				g.GetComponent<SpriteRenderer> ().color = new Color32 (255, 227, 135, 255);
 			}
 		}
 		if (BackgroundRoll > 8) {
 			bg_night.transform.localScale = new Vector3 (1.85f,1.6f, 1f); 
 			foreach (GameObject g in thaymaus) {
-				(g.GetComponent<SpriteRenderer> ()).color = new Color32 (94, 94, 94, 255);
+				g.GetComponent<SpriteRenderer> ().color = new Color32 (94, 94, 94, 255);
 			}
 			// The night background hides the sun by scaling it to zero.
-			GameObject sunyello = GameObject.Find ("sun");
-			sunyello.transform.localScale = new Vector3 (0f, 0f, 0f);
+			GameObject.Find ("sun").transform.localScale = new Vector3 (0f, 0f, 0f);
 		}
 	}
 	void Update() {

@@ -14,8 +14,7 @@ public class bg_night_chane : MonoBehaviour {
 
 			// If "sunshine" is already inactive or missing, Find returns null and this call
 			// throws.
-			GameObject sunshine = GameObject.Find ("sunshine");
-			sunshine.SetActive (false);
+			GameObject.Find ("sunshine").SetActive (false);
 		}
 	}
 	

@@ -32,7 +32,6 @@ public class bom_in_level : MonoBehaviour {
 		}
 	}
 	public static bool isDead() {
-		bool isdead = true;
-		return dead == isdead;
+		return dead;
 	}
 }

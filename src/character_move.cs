@@ -60,8 +60,7 @@ public class character_move : MonoBehaviour {
 		if (col.gameObject.name != "chantren" && col.gameObject.name != "chanduoi") {
 			dead = true;
 			this.gameObject.GetComponent<Rigidbody2D> ().gravityScale = 2f;
-			GameObject chanduoi = GameObject.Find ("chanduoi");
-			chanduoi.GetComponent<Collider2D> ().isTrigger = true;
+			GameObject.Find ("chanduoi").GetComponent<Collider2D> ().isTrigger = true;
 		}
 	} 
 }

@@ -29,10 +29,9 @@ public class chimtren : MonoBehaviour {
 
 	void OnTriggerEnter2D (Collider2D collider){
 		if (collider.name == "BGLooper") {
-			int random = Random.Range(0, 10);
 			// Values 6 to 9 out of 0 to 9 give a 40% chance of a visible bird at height 1 to 4;
 			// otherwise it spawns hidden at y = 20.
-			if(random >= 6){
+			if(Random.Range(0, 10) >= 6){
 				Instantiate(chim[Random.Range (0, chim.Length)], new Vector3(10, Random.Range(1f, 4f), 0), Quaternion.identity);
 			}
 			else{

@@ -187,12 +187,10 @@ public class control_levelpanel : MonoBehaviour
 
 	public void setthuong ()
 	{
-		int tem = PlayerPrefs.GetInt ("sumcoin");
 		// Random.Range with ints leaves out the upper bound, so the reward is 3 to 9 coins.
-		int p = Random.Range (3, 10); // random bonus coins
-		tem += p;
-		PlayerPrefs.SetInt ("sumcoin", tem);
-		GameObject.Find ("thuong_text").GetComponent<Text> ().text = "+ " + p + " coins";
+		int bonus = Random.Range (3, 10); // random bonus coins
+		PlayerPrefs.SetInt ("sumcoin", PlayerPrefs.GetInt ("sumcoin") + bonus);
+		GameObject.Find ("thuong_text").GetComponent<Text> ().text = "+ " + bonus + " coins";
 		GameObject.Find ("sumtien").GetComponent<Text> ().text = "" + PlayerPrefs.GetInt ("sumcoin");
 		GameObject.Find ("coin_ko").transform.localScale = new Vector3 (1, 1, 1);
 	}

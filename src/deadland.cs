@@ -27,6 +27,6 @@ public class deadland : MonoBehaviour {
 		}
 	}
 	public static bool isDead(){	
-		return dead == true;
+		return dead;
 	}
 }

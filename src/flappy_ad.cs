@@ -6,8 +6,7 @@ public class flappy_ad : MonoBehaviour {
 		// When "flappy" is 1, the object is hidden for rolls 2 to 9, which is 80 percent of the
 		// time.
 		if(PlayerPrefs.GetInt("flappy")==1){
-			int h=Random.Range(0,10);
-			if(h>=2){
+			if(Random.Range(0,10)>=2){
 				gameObject.SetActive(false);
 			}
 		}

@@ -16,8 +16,7 @@ public class nui_scene : MonoBehaviour
 		}
 		if(RandomRoll>4)
 		{
-			GameObject x=GameObject.Find("dua_hidden");
-			x.transform.localScale=new Vector3(0, 0, 0);
+			GameObject.Find("dua_hidden").transform.localScale=new Vector3(0, 0, 0);
 		}
 	}
 	

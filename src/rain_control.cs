@@ -15,8 +15,7 @@ public class rain_control : MonoBehaviour {
             // GameObject.Find only returns active objects, so "snowmod" must be active in the
             // scene when this runs.
             GameObject.Find("snowmod").SetActive(false);
-            int i = Random.Range(0, 10);
-            if (i >= 7)
+            if (Random.Range(0, 10) >= 7)
             {
                 gameObject.SetActive(true);
                 rainsound.Play();

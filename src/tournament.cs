@@ -33,13 +33,11 @@ public class tournament : MonoBehaviour {
 	}
 
 	void set_com_name() {
-		string com_name_get = string.Empty;
 		// The integer Random.Range excludes its upper bound, so every entry can be picked.
 		// com_name needs at least one entry.
-		string name = string.Empty + com_name [Random.Range (0, com_name.Length)];
-		GameObject.Find ("com_name").GetComponent<Text> ().text = name;
-		com_name_get = name;
-		PlayerPrefs.SetString ("com_name", com_name_get);
+		string opponent = string.Empty + com_name [Random.Range (0, com_name.Length)];
+		GameObject.Find ("com_name").GetComponent<Text> ().text = opponent;
+		PlayerPrefs.SetString ("com_name", opponent);
 	}
 	public void new_tournament (){
 		// Go back to the first round and clear elimination. The values are saved before the reload
