@@ -42,8 +42,8 @@ public class chimtren : MonoBehaviour {
 	}
 
 	void setY(int _y){
-		Vector3 g = transform.position;
-		g.y = _y;
-		transform.position = g;
+		Vector3 pos = transform.position;
+		pos.y = _y;
+		transform.position = pos;
 	}
 }

@@ -3,16 +3,16 @@ using UnityEngine;
 public class control_select : MonoBehaviour {
 
 	public GameObject[] scene_;
-	private GameObject can;
+	private GameObject sceneSelect;
 	public GameObject[] SceneButtons;
 	public int SelectedIndex=4;
 	// Use this for initialization
 	void Start () {
-		can=GameObject.Find("scene_select");
+		sceneSelect=GameObject.Find("scene_select");
 		// SceneButtons must have at least as many slots as scene_, or this throws.
 		for(int u=0;u<scene_.Length;u++){
 			SceneButtons[u]=Instantiate(scene_[u], new  Vector3(-311, -150, 0), transform.localRotation);
-			SceneButtons[u].transform.SetParent (can.transform, false);
+			SceneButtons[u].transform.SetParent (sceneSelect.transform, false);
 		}
 	}
 	

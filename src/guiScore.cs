@@ -8,7 +8,7 @@ public class guiScore : MonoBehaviour {
 	/// when the run ends.
 	/// </summary>
 	private static int best;
-	private GameObject go;
+	private GameObject newBadge;
 	
 	public static int score = 0;
 	
@@ -23,7 +23,7 @@ public class guiScore : MonoBehaviour {
 		{
 			bestText = GameObject.Find("BestText").GetComponent<UnityEngine.UI.Text>();
 		}
-		go=GameObject.Find("new");
+		newBadge=GameObject.Find("new");
 		
 		score=0;
 
@@ -64,7 +64,7 @@ public class guiScore : MonoBehaviour {
 		(score>PlayerPrefs.GetInt("bestextra")&&bommode==2)||
 		(score>PlayerPrefs.GetInt("bestgai")&&bommode==3)||
 		(score>PlayerPrefs.GetInt("besttap")&&bommode==4)){
-				go.transform.localScale=new Vector3(1,1,1);
+				newBadge.transform.localScale=new Vector3(1,1,1);
 		}
 		// The save runs every frame while the game is over. It is harmless because best only
 		// rises.

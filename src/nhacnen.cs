@@ -13,9 +13,9 @@ public class nhacnen : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		AudioSource _audioSorce= GetComponent<AudioSource>();
-		_audioSorce.Play ();
-		_audioSorce.volume=1;
+		AudioSource audioSource= GetComponent<AudioSource>();
+		audioSource.Play ();
+		audioSource.volume=1;
 	}
 	
 	// Update is called once per frame

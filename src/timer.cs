@@ -49,13 +49,13 @@ public class timer : MonoBehaviour {
         {
             timeLeft = endTime - Time.timeSinceLevelLoad;
         }
-        int x = (int)timeLeft;
-        timeText.text = " " +x;
-        if (x <= 5)
+        int seconds = (int)timeLeft;
+        timeText.text = " " +seconds;
+        if (seconds <= 5)
         {
             timeText.color = Color.red;
         }
-        if (x > 5)
+        if (seconds > 5)
         {
             timeText.color = new Color32(255, 238, 8, 255);
 

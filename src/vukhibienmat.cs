@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class vukhibienmat : MonoBehaviour {
 
-	int i;
+	int lifetime;
 	// Use this for initialization
 	void Start () {
 		// Lifetime in seconds is 6 plus "accelerate". For example, 2 gives 8 seconds.
-		i = 6 + PlayerPrefs.GetInt ("accelerate");
-		Invoke ("bien", i);
+		lifetime = 6 + PlayerPrefs.GetInt ("accelerate");
+		Invoke ("bien", lifetime);
 	}
 	
 	// Update is called once per frame
