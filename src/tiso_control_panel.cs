@@ -107,8 +107,8 @@ public class tiso_control_panel : MonoBehaviour {
         {
             GameObject.Find("round_text").GetComponent<Text>().text = "final";
         }
-        GameObject.Find("com_name1").GetComponent<Text>().text =string.Empty+ PlayerPrefs.GetString("com_name");
-        GameObject.Find("com_name2").GetComponent<Text>().text = string.Empty + PlayerPrefs.GetString("com_name");
+        GameObject.Find("com_name1").GetComponent<Text>().text = PlayerPrefs.GetString("com_name");
+        GameObject.Find("com_name2").GetComponent<Text>().text = PlayerPrefs.GetString("com_name");
 
     }
     void nhayscore()

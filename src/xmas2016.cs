@@ -3,11 +3,6 @@ using UnityEngine.UI;
 
 public class xmas2016 : MonoBehaviour {
 
-
-	public xmas2016(){
-		
-	}
-
 	void Awake() {
 		
 	}
