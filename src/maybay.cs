@@ -27,9 +27,9 @@ public class maybay : MonoBehaviour
 	{
 		if(collider.name=="BGLooper")
 		{
-			Vector3 temp=transform.position;
-			temp.x+=15;
-			transform.position=temp;
+			Vector3 pos=transform.position;
+			pos.x+=15;
+			transform.position=pos;
 		}
 	}
 }
